@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using static valnelin.LoginForm;
 using MySqlX.XDevAPI.Relational;
 using System.Security.Policy;
-using Microsoft.Reporting.WinForms;
 using System.Data.SqlClient;
 using System.Data;
 using System.Drawing;
