@@ -432,6 +432,7 @@ namespace valnelin
             this.all_data_tabpage.Text = "全部資料";
             this.all_data_tabpage.UseVisualStyleBackColor = true;
             
+            this.all_data_dataGridView.AllowUserToAddRows = false;
             this.all_data_dataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.all_data_dataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.all_data_dataGridView.Location = new System.Drawing.Point(3, 3);

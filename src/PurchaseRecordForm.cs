@@ -1685,6 +1685,7 @@ namespace valnelin
             this.all_data_tabpage.UseVisualStyleBackColor = true;
 
             // all_data_dataGridView
+            this.all_data_dataGridView.AllowUserToAddRows = false;
             this.all_data_dataGridView.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.all_data_dataGridView.Location = new Point(0, 0);
             this.all_data_dataGridView.Name = "all_data_dataGridView";

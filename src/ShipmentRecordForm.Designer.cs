@@ -386,6 +386,7 @@ namespace valnelin
             // 
             // all_data_dataGridView
             // 
+            this.all_data_dataGridView.AllowUserToAddRows = false;
             this.all_data_dataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.all_data_dataGridView.Location = new System.Drawing.Point(0, 0);
             this.all_data_dataGridView.Name = "all_data_dataGridView";

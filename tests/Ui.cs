@@ -32,6 +32,7 @@ namespace valnelin.Tests
             var ready = new ManualResetEvent(false);
             var thread = new Thread(() =>
             {
+                Application.ThreadException += (s, e) => Messages.Add("exception: " + e.Exception);
                 invoker = new Control();
                 invoker.CreateControl();
                 IntPtr handle = invoker.Handle;
@@ -95,7 +96,7 @@ namespace valnelin.Tests
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!condition())
             {
-                if (DateTime.Now > end) throw new TimeoutException("condition not met");
+                if (DateTime.Now > end) throw new TimeoutException("condition not met; messages: " + string.Join(" | ", Messages) + "; forms: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text + ":" + f.Visible)));
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
@@ -108,7 +109,10 @@ namespace valnelin.Tests
 
         public static void Click(Control root, string name)
         {
-            Find<Button>(root, name).PerformClick();
+            // PerformClick can be swallowed by focus validation under Mono; a user can click any shown, enabled button.
+            var button = Find<Button>(root, name);
+            Assert.True(button.Enabled && button.Visible, name + " is not clickable");
+            Raise(button, "OnClick", EventArgs.Empty);
         }
 
         public static T Open<T>() where T : Form
