@@ -127,6 +127,14 @@ namespace valnelin.Tests
                 .Invoke(control, new object[] { args });
         }
 
+        /// <summary>Answers Mono's save-file dialog with a path.</summary>
+        public static void SaveAs(Form dialog, string path)
+        {
+            var controls = dialog.Controls.Cast<Control>().ToList();
+            controls.OfType<ComboBox>().Single(c => c.Text.EndsWith(".xlsx") && !c.Text.Contains("(*")).Text = path;
+            Raise(controls.OfType<Button>().Single(b => b.Text == "Save"), "OnClick", EventArgs.Empty);
+        }
+
         /// <summary>Logs in as the operator and opens a screen from the main window.</summary>
         public static T OpenScreen<T>(string button) where T : Form
         {
