@@ -4,6 +4,6 @@ set -e
 cd "$(dirname "$0")/.."
 export DEBIAN_FRONTEND=noninteractive
 apt-get update
-apt-get install -y mono-devel mariadb-server xvfb
+apt-get install -y mono-devel mariadb-server xvfb python3
 bash scripts/db.sh
 xvfb-run -a dotnet test tests/valnelin.Tests.csproj

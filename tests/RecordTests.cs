@@ -153,6 +153,8 @@ namespace valnelin.Tests
             {
                 var form = Ui.OpenScreen<ExpenseRecordForm>("expense_btn");
                 Ui.Click(form, "new_btn");
+                Fill(form, ("unit_price_textBox", "-"));
+                Assert.Equal("0.00", Text(form, "amount_textBox"));
                 Fill(form, ("unit_price_textBox", "100"), ("quantity_textBox", "2"), ("tax_textBox", "10"));
                 Assert.Equal("210.00", Text(form, "amount_textBox"));
                 Ui.Find<CheckBox>(form, "tax_included_checkBox").Checked = true;
