@@ -101,6 +101,7 @@ namespace valnelin.Tests
                     Assert.True(File.Exists(Path.Combine(stub.Root, id, "a.png")));
                     Assert.True(File.Exists(Path.Combine(stub.Root, id, "b.png")));
 
+                    Ui.Click(form, "revise_btn");
                     string viewed = null;
                     Color pixel = Color.Empty;
                     Ui.OnDialog = f =>
@@ -110,13 +111,13 @@ namespace valnelin.Tests
                         f.Close();
                     };
                     var list = Ui.Find<ListBox>(form, "attachment_listBox");
+                    Assert.True(list.Enabled);
                     list.SelectedIndex = 1;
                     Ui.Raise(list, "OnDoubleClick", EventArgs.Empty);
                     Ui.WaitUntil(() => viewed != null);
                     Assert.Equal("AttachmentImageViewForm b.png", viewed);
                     Assert.Equal(Color.Blue.ToArgb(), pixel.ToArgb());
 
-                    Ui.Click(form, "revise_btn");
                     list.SelectedIndex = 0;
                     Ui.Click(form, "attachment_remove_btn");
                     Save(form, "進貨記錄修改成功");

@@ -22,6 +22,7 @@ namespace valnelin.Tests
                 Ui.OnDialog = f =>
                 {
                     Assert.IsType<PasswordInputForm>(f);
+                    if (password != "review123") Ui.Click(f, "confirm_btn");
                     Ui.Find<TextBox>(f, "password_textBox").Text = password;
                     Ui.Click(f, "confirm_btn");
                     if (f.Visible) Ui.Click(f, "cancel_btn");
@@ -30,7 +31,7 @@ namespace valnelin.Tests
                 box.Checked = true;
                 if (mouseClick) Ui.Raise(box, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                 kept = box.Checked;
-                if (password != "review123") Assert.Equal(new[] { "密碼錯誤" }, Ui.Messages);
+                if (password != "review123") Assert.Equal(new[] { "請輸入密碼", "密碼錯誤" }, Ui.Messages);
             });
             return kept;
         }

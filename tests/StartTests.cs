@@ -43,12 +43,16 @@ namespace valnelin.Tests
         }
 
         [Fact]
-        public void FailoverReadsFromSecondaryAndStaysThere()
+        public void FailoverReadsAndWritesOnSecondaryAndStaysThere()
         {
             // Test App.config: primary 127.0.0.2 (nothing listens), secondary 127.0.0.1.
             DbEndpointProvider.SwitchToHost("127.0.0.2");
             var table = new MySqlHelper().ReadData("SELECT 42 AS answer");
             Assert.Equal(42L, System.Convert.ToInt64(table.Rows[0]["answer"]));
+            Assert.Equal("127.0.0.1", DbEndpointProvider.CurrentHost);
+
+            DbEndpointProvider.SwitchToHost("127.0.0.2");
+            Assert.Equal("0", new MySqlHelper().ReviseData("DELETE FROM order_collection_proxy WHERE 1 = 0"));
             Assert.Equal("127.0.0.1", DbEndpointProvider.CurrentHost);
         }
     }
