@@ -23,7 +23,7 @@ namespace valnelin.Tests
             process = Process.Start(new ProcessStartInfo("python3",
                 $"\"{Path.Combine(dir, "stubs", "attachment_server.py")}\" --root \"{Root}\" --key {key} --port 8765")
             { UseShellExecute = false, RedirectStandardError = true });
-            process.ErrorDataReceived += (s, e) => { };
+            process.ErrorDataReceived += (s, e) => { };   // the stand-in logs each request to stderr
             process.BeginErrorReadLine();
             for (int i = 0; i < 100; i++)
             {

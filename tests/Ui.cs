@@ -34,8 +34,7 @@ namespace valnelin.Tests
             {
                 Application.ThreadException += (s, e) => Messages.Add("exception: " + e.Exception);
                 invoker = new Control();
-                invoker.CreateControl();
-                IntPtr handle = invoker.Handle;
+                _ = invoker.Handle;   // Invoke needs the handle
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) => Answer();
                 timer.Start();
