@@ -1,13 +1,12 @@
 namespace valnelin
 {
-    /// <summary>支出紀錄：ExpenseRecordForm 由畫面欄位組成，欄位皆為文字。</summary>
+    /// <summary>支出紀錄：ExpenseRecordForm 由畫面欄位組成，欄位皆為文字；編號與建立時間由資料表自行產生，不保留。</summary>
     public class ExpenseRecord
     {
         public ExpenseRecord(string expenseId, string expenseDate, string summary, string unitPrice, string quantity,
             string tax, string amount, string paymentMethod, string payee, string invoiceNumber, string category,
             string remark, string operatorName, string accountingReview, string createTime, string taxIncluded)
         {
-            ExpenseId = expenseId;
             ExpenseDate = expenseDate;
             Summary = summary;
             UnitPrice = unitPrice;
@@ -21,11 +20,9 @@ namespace valnelin
             Remark = remark;
             Operator = operatorName;
             AccountingReview = accountingReview;
-            CreateTime = createTime;
             TaxIncluded = taxIncluded;
         }
 
-        public string ExpenseId { get; }
         public string ExpenseDate { get; }
         public string Summary { get; }
         public string UnitPrice { get; }
@@ -39,7 +36,6 @@ namespace valnelin
         public string Remark { get; }
         public string Operator { get; }
         public string AccountingReview { get; }
-        public string CreateTime { get; }
         /// <summary>"1" 含稅、"0" 未含稅。</summary>
         public string TaxIncluded { get; }
     }

@@ -1,6 +1,6 @@
 namespace valnelin
 {
-    /// <summary>進貨紀錄：PurchaseRecordForm 由畫面欄位組成，欄位皆為文字。</summary>
+    /// <summary>進貨紀錄：PurchaseRecordForm 由畫面欄位組成，欄位皆為文字；編號與建立時間由資料表自行產生，不保留。</summary>
     public class PurchaseRecord
     {
         public PurchaseRecord(string purchaseId, string purchaseDate, string supplierName, string productName,
@@ -8,7 +8,6 @@ namespace valnelin
             string expenseAmount, string paymentMethod, string invoiceDate, string remark, string operatorName,
             string accountingReview, string createTime, string taxIncluded, string company)
         {
-            PurchaseId = purchaseId;
             PurchaseDate = purchaseDate;
             SupplierName = supplierName;
             ProductName = productName;
@@ -23,12 +22,10 @@ namespace valnelin
             Remark = remark;
             Operator = operatorName;
             AccountingReview = accountingReview;
-            CreateTime = createTime;
             TaxIncluded = taxIncluded;
             Company = company;
         }
 
-        public string PurchaseId { get; }
         public string PurchaseDate { get; }
         public string SupplierName { get; }
         public string ProductName { get; }
@@ -43,7 +40,6 @@ namespace valnelin
         public string Remark { get; }
         public string Operator { get; }
         public string AccountingReview { get; }
-        public string CreateTime { get; }
         /// <summary>"1" 含稅、"0" 未含稅。</summary>
         public string TaxIncluded { get; }
         public string Company { get; }

@@ -1,13 +1,12 @@
 namespace valnelin
 {
-    /// <summary>出貨紀錄：ShipmentRecordForm 由畫面欄位組成，欄位皆為文字。</summary>
+    /// <summary>出貨紀錄：ShipmentRecordForm 由畫面欄位組成，欄位皆為文字；編號與建立時間由資料表自行產生，不保留。</summary>
     public class ShipmentRecord
     {
         public ShipmentRecord(string shipmentId, string shipmentDate, string customerId, string customerName,
             string productName, string quantity, string remark, string operatorName,
             string accountingReview, string saveDatetime)
         {
-            ShipmentId = shipmentId;
             ShipmentDate = shipmentDate;
             CustomerId = customerId;
             CustomerName = customerName;
@@ -16,10 +15,8 @@ namespace valnelin
             Remark = remark;
             Operator = operatorName;
             AccountingReview = accountingReview;
-            SaveDatetime = saveDatetime;
         }
 
-        public string ShipmentId { get; }
         public string ShipmentDate { get; }
         public string CustomerId { get; }
         public string CustomerName { get; }
@@ -28,6 +25,5 @@ namespace valnelin
         public string Remark { get; }
         public string Operator { get; }
         public string AccountingReview { get; }
-        public string SaveDatetime { get; }
     }
 }
