@@ -530,7 +530,7 @@ namespace valnelin
                 // entry_order is the text '1' or '2' and is sorted as text.
                 query = $@"
                  SELECT 
-                    IF(final.entry_row_num = 1, '115', '') AS `年度`,
+                    IF(final.entry_row_num = 1, YEAR(final.order_day) - 1911, '') AS `年度`,
                     '' AS `傳票號碼`,
                     IF(final.entry_row_num = 1, '3', '') AS `傳票種類`,
                     IF(final.entry_row_num = 1, DATE_FORMAT(final.order_day, '%Y-%m-%d'), '') AS `日期`,

@@ -1059,6 +1059,7 @@ namespace valnelin
                           MIN(o.customer_id) AS customer_id
                         FROM `order` o
                         WHERE o.customer_id = '{custEsc}'
+                          AND TRIM(o.collect_money) <> '月結'
                         GROUP BY o.order_id
                       ) b
                       LEFT JOIN

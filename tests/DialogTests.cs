@@ -123,6 +123,9 @@ namespace valnelin.Tests
         public void DailySummaryShowsOneCustomersAmountsByDepositDay()
         {
             SeedReceipts();
+            // a 月結 line of the settlement day, which the settlement collected today already holds
+            Db.Exec($"INSERT INTO `order` (order_id, product_index, order_day, customer_id, product_id, subtotal, collect_money, collect_OK) VALUES ('P3', '1', '{Today}', 'C1', '1', '150', '月結', 'True')",
+                $"INSERT INTO report_day (order_id, order_day, customer_id, product_name, collect_OK) VALUES ('R1', '{Today}', 'C1', '未收款月結單{Today}', 'True')");
             Ui.Run(() =>
             {
                 var receipts = Ui.OpenScreen<ReceiptLogForm>("receipt_btn");
@@ -142,7 +145,7 @@ namespace valnelin.Tests
                 Assert.Equal("客戶 C1：按日實收彙總", title);
                 Assert.Single(rows.Rows);
                 Assert.Equal(Today, rows.Rows[0]["入帳日"]);
-                // today's transfer order (300 + 200) and the settlement order (450)
+                // today's transfer order (300 + 200) and the settlement order (450), without the 月結 line it holds
                 Assert.Equal(950m, Convert.ToDecimal(rows.Rows[0]["金額"]));
             });
         }

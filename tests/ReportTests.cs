@@ -106,6 +106,11 @@ namespace valnelin.Tests
                     "115 2026-11-10 1105 1 473", "  1130 1 473", "  1130 2 473", "  2290 2 23", "  4100 2 450",
                     "115 2026-11-10 1130 1 500", "  4100 2 500",
                 }, rows.Take(5).Take(3).Concat(rows.Skip(3).Take(2).OrderBy(r => r)).Concat(rows.Skip(5)));
+
+                // 年度 is the voucher date's Minguo year
+                Db.Exec("INSERT INTO `order` (order_id, product_index, order_day, customer_bill_form) VALUES ('O2', '1', '2025-06-30', '不開')",
+                    "INSERT INTO report_day (order_id, product_index, order_day, customer_id, product_name, collect_OK, subtotal, remark) VALUES ('O2', '1', '2025-06-30', 'C1', '押金', 'False', '500', '現金')");
+                Assert.Equal(new[] { "114 2025-06-30 1130", "  4100" }, Report(form, "文中傳票累積表", "2025-06-30", "年度", "日期", "科目代號"));
             });
         }
     }
