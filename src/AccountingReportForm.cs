@@ -382,7 +382,7 @@ namespace valnelin
                         /* ★ 新增：稅額（直接用 tex） */
                         SUM(CASE WHEN c.collect_OK = 'True'
                                 THEN c.tax_amount ELSE 0 END) AS 稅額_已收,
-                        SUM(CASE WHEN c.collect_OK = 'False'
+                        SUM(CASE WHEN (c.collect_OK <> 'True' OR c.collect_OK IS NULL)
                                 THEN c.tax_amount ELSE 0 END) AS 稅額_未收,
 
                         /* 抵扣（未稅） */

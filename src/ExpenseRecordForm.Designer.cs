@@ -411,7 +411,7 @@ namespace valnelin
             this.accounting_review_checkBox.Text = "會計覆核";
             this.accounting_review_checkBox.UseVisualStyleBackColor = true;
             this.accounting_review_checkBox.CheckedChanged += new System.EventHandler(this.accounting_review_checkBox_CheckedChanged);
-            this.accounting_review_checkBox.MouseClick += new System.Windows.Forms.MouseEventHandler(this.accounting_review_checkBox_MouseClick);
+            this.accounting_review_checkBox.Click += new System.EventHandler(this.accounting_review_checkBox_Click);
             
             this.tax_included_checkBox.AutoSize = true;
             this.tax_included_checkBox.Font = new System.Drawing.Font("微軟正黑體", 14F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(136)));

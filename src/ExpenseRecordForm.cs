@@ -53,7 +53,7 @@ namespace valnelin
             }
             catch
             {
-                amount_textBox.Text = "0.00";
+                amount_textBox.Text = "";
             }
         }
 
@@ -533,12 +533,12 @@ namespace valnelin
             CalculateAmount();
         }
 
-        private void accounting_review_checkBox_MouseClick(object sender, MouseEventArgs e)
+        private void accounting_review_checkBox_Click(object sender, EventArgs e)
         {
             if (accounting_review_checkBox.Checked)
             {
                 AccountingReviewPasswordVerified = false;
-                PasswordInputForm passwordInputForm = new PasswordInputForm("Expense");
+                using PasswordInputForm passwordInputForm = new PasswordInputForm("Expense");
                 passwordInputForm.Owner = this;
                 passwordInputForm.ShowDialog();
                 

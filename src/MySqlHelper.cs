@@ -44,9 +44,18 @@ namespace valnelin
                         connection.Open();
                         using (MySqlCommand mySqlCommand = new MySqlCommand(q, connection))
                         {
-                            var affected = mySqlCommand.ExecuteNonQuery();
-                            // The affected-row count as text, while "-1" marks failure.
-                            return affected.ToString();
+                            // A write that loses its connection after it was sent may already be
+                            // applied, so it is not sent again to the other host: it fails here.
+                            try
+                            {
+                                var affected = mySqlCommand.ExecuteNonQuery();
+                                // The affected-row count as text, while "-1" marks failure.
+                                return affected.ToString();
+                            }
+                            catch (MySqlException ex) when (IsConnectivityError(ex))
+                            {
+                                return "-1";
+                            }
                         }
                     }
                 },

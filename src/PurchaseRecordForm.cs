@@ -697,6 +697,12 @@ namespace valnelin
                 !string.IsNullOrEmpty(quantity_textBox.Text) &&
                 !string.IsNullOrEmpty(unit_price_textBox.Text))
             {
+                if (!decimal.TryParse(quantity_textBox.Text, out _))
+                {
+                    MessageBox.Show("數量必須為數字");
+                    return;
+                }
+
                 // The API settings are checked before anything is written, so a record with
                 // pending files is never saved while uploads are impossible.
                 var pendingLocals = GetPendingLocalAttachmentPaths().ToList();
@@ -778,18 +784,12 @@ namespace valnelin
                 }
                 else
                 {
-                    // Editing first takes the old quantity back out of the old product's stock,
-                    // then adds the new quantity to the new product after a successful update. For
-                    // example, old 10 of A and new 12 of A gives -10 then +12, a net +2. Changing
-                    // A to B takes 10 off A and adds 12 to B.
+                    // The old row is read before the update. After a successful update the old
+                    // quantity is taken back out of the old product's stock, then the new quantity
+                    // is added to the new product. For example, old 10 of A and new 12 of A gives
+                    // -10 then +12, a net +2. Changing A to B takes 10 off A and adds 12 to B.
                     string selectOldQuery = "SELECT product_name, quantity FROM purchase_record WHERE purchase_id = " + currentPurchaseId;
                     DataTable oldTable = ConnectDatabase("查詢", selectOldQuery) as DataTable;
-                    if (oldTable != null && oldTable.Rows.Count > 0)
-                    {
-                        string oldProductName = oldTable.Rows[0]["product_name"].ToString();
-                        decimal oldQuantity = Convert.ToDecimal(oldTable.Rows[0]["quantity"]);
-                        UpdateInventory(oldProductName, oldQuantity, false);
-                    }
 
                     string pathsForUpdate = "";
                     if (pendingLocals.Count > 0)
@@ -838,6 +838,12 @@ namespace valnelin
                     if (result == "1")
                     {
                         MessageBox.Show("進貨記錄修改成功");
+                        if (oldTable != null && oldTable.Rows.Count > 0)
+                        {
+                            string oldProductName = oldTable.Rows[0]["product_name"].ToString();
+                            decimal oldQuantity = Convert.ToDecimal(oldTable.Rows[0]["quantity"]);
+                            UpdateInventory(oldProductName, oldQuantity, false);
+                        }
                         decimal newQuantity = Convert.ToDecimal(record.Quantity);
                         UpdateInventory(record.ProductName, newQuantity, true);
 
@@ -1102,16 +1108,17 @@ namespace valnelin
         }
 
         /// <summary>
-        /// MouseClick runs after the click has already toggled Checked. So Checked here means the
-        /// user has just ticked the box. The flag is reset first, so only a verification made while
-        /// this dialog is open lets the tick stay. Unticking needs no password.
+        /// Click, from the mouse or the keyboard, runs after the box has already toggled Checked. So
+        /// Checked here means the user has just ticked the box. The flag is reset first, so only a
+        /// verification made while this dialog is open lets the tick stay. Unticking needs no
+        /// password.
         /// </summary>
-        private void accounting_review_checkBox_MouseClick(object sender, MouseEventArgs e)
+        private void accounting_review_checkBox_Click(object sender, EventArgs e)
         {
             if (accounting_review_checkBox.Checked)
             {
                 AccountingReviewPasswordVerified = false;
-                PasswordInputForm passwordInput = new PasswordInputForm("Purchase");
+                using PasswordInputForm passwordInput = new PasswordInputForm("Purchase");
                 passwordInput.Owner = this;
                 passwordInput.ShowDialog();
 
@@ -1438,7 +1445,7 @@ namespace valnelin
             this.accounting_review_checkBox.Text = "會計覆核";
             this.accounting_review_checkBox.UseVisualStyleBackColor = true;
             this.accounting_review_checkBox.CheckedChanged += new EventHandler(this.accounting_review_checkBox_CheckedChanged);
-            this.accounting_review_checkBox.MouseClick += new MouseEventHandler(this.accounting_review_checkBox_MouseClick);
+            this.accounting_review_checkBox.Click += new EventHandler(this.accounting_review_checkBox_Click);
 
             // tax_included_checkBox
             this.tax_included_checkBox.AutoSize = true;

@@ -112,6 +112,8 @@ namespace valnelin
             var source = ConnectDatabase("查詢", sql) as DataTable;
             if (source == null || source.Rows.Count == 0)
             {
+                _sourceDt.Clear();
+                _viewDt.Clear();
                 MessageBox.Show("查詢結果為空");
                 return;
             }
@@ -550,9 +552,9 @@ namespace valnelin
             if (string.IsNullOrWhiteSpace(remark))
                 throw new Exception("月結單備註欄位無結帳日期");
 
-            // 尋找全形或半形冒號  
-            int idx = remark.IndexOf('：');
-            if (idx < 0) idx = remark.IndexOf(':');
+            // 尋找最後一個全形或半形冒號（與 SQL 的 SUBSTRING_INDEX(remark, '：', -1) 相同）
+            int idx = remark.LastIndexOf('：');
+            if (idx < 0) idx = remark.LastIndexOf(':');
 
             if (idx < 0) throw new Exception("無法解析結帳日期");
 

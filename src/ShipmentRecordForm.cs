@@ -448,6 +448,11 @@ namespace valnelin
                 MessageBox.Show("品名、數量為必填欄位");
                 return;
             }
+            if (!decimal.TryParse(quantity_textBox.Text, out _))
+            {
+                MessageBox.Show("數量必須為數字");
+                return;
+            }
 
             ShipmentRecord shipment = GetShipmentRecord();
 
@@ -496,18 +501,9 @@ namespace valnelin
             }
             else
             {
-                // 修改模式 - 先還原舊庫存，再更新
+                // 修改模式 - 先讀舊紀錄，更新成功後還原舊庫存、扣除新庫存
                 string query_old = "SELECT product_name, quantity FROM shipment_record WHERE shipment_id = " + currentShipmentId;
                 DataTable dt = ConnectDatabase("查詢", query_old) as DataTable;
-
-                if (dt != null && dt.Rows.Count > 0)
-                {
-                    string oldProduct = dt.Rows[0]["product_name"].ToString();
-                    decimal oldQuantity = Convert.ToDecimal(dt.Rows[0]["quantity"]);
-
-                    // 先還原舊庫存
-                    UpdateInventory(oldProduct, oldQuantity, true);
-                }
 
                 // 更新出貨記錄
                 string update_str = $@"
@@ -526,6 +522,15 @@ namespace valnelin
                 if (result == "1")
                 {
                     MessageBox.Show("出貨記錄修改成功");
+
+                    if (dt != null && dt.Rows.Count > 0)
+                    {
+                        string oldProduct = dt.Rows[0]["product_name"].ToString();
+                        decimal oldQuantity = Convert.ToDecimal(dt.Rows[0]["quantity"]);
+
+                        // 還原舊庫存
+                        UpdateInventory(oldProduct, oldQuantity, true);
+                    }
 
                     // 扣除新庫存
                     decimal newQuantity = Convert.ToDecimal(shipment.Quantity);
@@ -710,7 +715,7 @@ namespace valnelin
                 // earlier check cannot approve this one. Only the value the flag holds after the
                 // dialog closes decides the result.
                 this.AccountingReviewPasswordVerified = false;
-                PasswordInputForm passwordForm = new PasswordInputForm("Shipment");
+                using PasswordInputForm passwordForm = new PasswordInputForm("Shipment");
                 passwordForm.Owner = this;
                 passwordForm.ShowDialog();
 

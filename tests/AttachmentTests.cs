@@ -146,6 +146,13 @@ namespace valnelin.Tests
                     Pick(form, Picture(local, "a.png", Color.Red));
                     Save(form, "進貨已新增，但附件上傳失敗：401");
                     Assert.Equal("", Db.Scalar("SELECT IFNULL(attachment_paths, '') FROM purchase_record"));
+
+                    // an edit whose upload fails writes nothing and leaves the stock as it was
+                    Ui.Click(form, "revise_btn");
+                    Ui.Find<TextBox>(form, "quantity_textBox").Text = "5";
+                    Pick(form, Picture(local, "b.png", Color.Blue));
+                    Save(form, "附件上傳失敗：401");
+                    Assert.Equal("2 2.00", Db.Scalar("SELECT CONCAT_WS(' ', quantity, (SELECT current_stock FROM inventory)) FROM purchase_record"));
                 });
             }
         }

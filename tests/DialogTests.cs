@@ -11,8 +11,8 @@ namespace valnelin.Tests
         private static readonly string Today = DateTime.Today.ToString("yyyy-MM-dd");
         private static readonly string Ymd = DateTime.Today.ToString("yyyyMMdd");
 
-        /// <summary>Ticks 會計覆核 on a new record and answers the password dialog.</summary>
-        private static bool TickReview(string button, bool mouseClick, string password)
+        /// <summary>Ticks 會計覆核 on a new record with the keyboard (space) and answers the password dialog.</summary>
+        private static bool TickReview(string button, string password)
         {
             bool kept = false;
             Ui.Run(() =>
@@ -28,8 +28,8 @@ namespace valnelin.Tests
                     if (f.Visible) Ui.Click(f, "cancel_btn");
                 };
                 var box = Ui.Find<CheckBox>(screen, "accounting_review_checkBox");
-                box.Checked = true;
-                if (mouseClick) Ui.Raise(box, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Ui.Raise(box, "OnKeyDown", new KeyEventArgs(Keys.Space));
+                Ui.Raise(box, "OnKeyUp", new KeyEventArgs(Keys.Space));
                 kept = box.Checked;
                 if (password != "review123") Assert.Equal(new[] { "請輸入密碼", "密碼錯誤" }, Ui.Messages);
             });
@@ -37,13 +37,13 @@ namespace valnelin.Tests
         }
 
         [Theory]
-        [InlineData("expense_btn", true)]
-        [InlineData("shipment_btn", false)]
-        [InlineData("purchase_btn", true)]
-        public void ReviewTickNeedsTheAccountingPassword(string button, bool mouseClick)
+        [InlineData("expense_btn")]
+        [InlineData("shipment_btn")]
+        [InlineData("purchase_btn")]
+        public void ReviewTickNeedsTheAccountingPassword(string button)
         {
-            Assert.True(TickReview(button, mouseClick, "review123"));
-            Assert.False(TickReview(button, mouseClick, "wrong"));
+            Assert.True(TickReview(button, "review123"));
+            Assert.False(TickReview(button, "wrong"));
         }
 
         private static void SeedReceipts()

@@ -42,7 +42,11 @@ namespace valnelin.Tests
                 Ui.Click(form, "save_btn");
                 Assert.Equal(new[] { "品名、數量、單價為必填欄位" }, Ui.Messages);
 
-                Fill(form, ("unit_price_textBox", "100"), ("tax_textBox", "15"));
+                Fill(form, ("unit_price_textBox", "100"), ("tax_textBox", "15"), ("quantity_textBox", "三"));
+                Ui.Click(form, "save_btn");
+                Assert.Equal(new[] { "品名、數量、單價為必填欄位", "數量必須為數字" }, Ui.Messages);
+                Assert.Equal("0", Db.Scalar("SELECT COUNT(*) FROM purchase_record"));
+                Fill(form, ("quantity_textBox", "3"));
                 Assert.Equal("315.00", Text(form, "total_amount_textBox"));
                 Ui.Find<CheckBox>(form, "tax_included_checkBox").Checked = true;
                 Assert.Equal("300.00", Text(form, "total_amount_textBox"));
@@ -104,7 +108,11 @@ namespace valnelin.Tests
                 Assert.Equal("甲商行", Text(form, "customer_name_textBox"));
                 Ui.Click(form, "save_btn");
                 Assert.Equal(new[] { "品名、數量為必填欄位" }, Ui.Messages);
-                Fill(form, ("product_name_comboBox", "桶裝水"), ("quantity_textBox", "3"));
+                Fill(form, ("product_name_comboBox", "桶裝水"), ("quantity_textBox", "三"));
+                Ui.Click(form, "save_btn");
+                Assert.Equal(new[] { "品名、數量為必填欄位", "數量必須為數字" }, Ui.Messages);
+                Assert.Equal("0", Db.Scalar("SELECT COUNT(*) FROM shipment_record"));
+                Fill(form, ("quantity_textBox", "3"));
                 ClickAndWait(form, "save_btn", "出貨記錄新增成功");
             });
             Assert.Equal("C1 甲商行 桶裝水 3 測試員 未覆核", Db.Scalar(
@@ -122,7 +130,11 @@ namespace valnelin.Tests
             {
                 var form = Ui.OpenScreen<ShipmentRecordForm>("shipment_btn");
                 Ui.Click(form, "revise_btn");
-                Fill(form, ("quantity_textBox", "6"));
+                Fill(form, ("quantity_textBox", "6"), ("remark_textBox", new string('備', 501)));
+                ClickAndWait(form, "save_btn", "修改失敗");
+                Assert.Equal("10.00", Stock("桶裝水"));
+                Ui.Click(form, "revise_btn");
+                Fill(form, ("quantity_textBox", "6"), ("remark_textBox", ""));
                 ClickAndWait(form, "save_btn", "出貨記錄修改成功");
             });
             Assert.Equal("6", Db.Scalar("SELECT quantity FROM shipment_record"));
@@ -154,7 +166,7 @@ namespace valnelin.Tests
                 var form = Ui.OpenScreen<ExpenseRecordForm>("expense_btn");
                 Ui.Click(form, "new_btn");
                 Fill(form, ("unit_price_textBox", "-"));
-                Assert.Equal("0.00", Text(form, "amount_textBox"));
+                Assert.Equal("", Text(form, "amount_textBox"));
                 Fill(form, ("unit_price_textBox", "100"), ("quantity_textBox", "2"), ("tax_textBox", "10"));
                 Assert.Equal("210.00", Text(form, "amount_textBox"));
                 Ui.Find<CheckBox>(form, "tax_included_checkBox").Checked = true;
