@@ -28,25 +28,19 @@ namespace valnelin
         /// Dispatches on the operation label. An unknown label returns null, which callers turn
         /// into "no result" with an as-cast.
         /// </summary>
-        private object ConnectDatabase(string mether, string query)
+        private object ConnectDatabase(string method, string query)
         {
             MySqlHelper mySqlHelper = new MySqlHelper();
-            switch (mether)
+            switch (method)
             {
                 case "新增":
-                    string addResult = mySqlHelper.InsertData(query);
-                    return addResult;
+                    return mySqlHelper.InsertData(query);
                 case "查詢":
-                    System.Data.DataTable dataTable = mySqlHelper.ReadData(query);
-
-                    return dataTable;
+                    return mySqlHelper.ReadData(query);
                 case "修改":
-                    string result = mySqlHelper.ReviseData(query);
-                    return result;
+                    return mySqlHelper.ReviseData(query);
                 case "刪除":
-                    string deleteResult = mySqlHelper.RemoveData(query);
-
-                    return deleteResult;
+                    return mySqlHelper.RemoveData(query);
                 default:
                     return null;
             }

@@ -94,17 +94,13 @@ namespace valnelin
             switch (method)
             {
                 case "新增":
-                    string i_result = mySqlHelper.InsertData(query);
-                    return i_result;
+                    return mySqlHelper.InsertData(query);
                 case "查詢":
-                    DataTable dataTable = mySqlHelper.ReadData(query);
-                    return dataTable;
+                    return mySqlHelper.ReadData(query);
                 case "修改":
-                    string m_result = mySqlHelper.ReviseData(query);
-                    return m_result;
+                    return mySqlHelper.ReviseData(query);
                 case "刪除":
-                    string d_result = mySqlHelper.RemoveData(query);
-                    return d_result;
+                    return mySqlHelper.RemoveData(query);
                 default:
                     return null;
             }

@@ -227,17 +227,13 @@ namespace valnelin
             switch (method)
             {
                 case "新增":
-                    string Addresult = mySqlHelper.InsertData(query);
-                    return Addresult;
+                    return mySqlHelper.InsertData(query);
                 case "查詢":
-                    DataTable selectResult = mySqlHelper.ReadData(query);
-                    return selectResult;
+                    return mySqlHelper.ReadData(query);
                 case "修改":
-                    string reviseResult = mySqlHelper.ReviseData(query);
-                    return reviseResult;
+                    return mySqlHelper.ReviseData(query);
                 case "刪除":
-                    string removeResult = mySqlHelper.RemoveData(query);
-                    return removeResult;
+                    return mySqlHelper.RemoveData(query);
                 default:
                     return null;
             }

@@ -17,19 +17,19 @@ namespace valnelin
 
         /// <summary>
         /// 助理函式：包 using/呼叫 MySqlHelper，避免到處重複 new
-        /// mether: "新增" / "查詢" / "修改" / "刪除"
+        /// method: "新增" / "查詢" / "修改" / "刪除"
         /// query : SQL 字串（已經做過必要的內嵌轉義）
         /// return: 新增回傳 string；查詢回傳 DataTable；其他回 null
         /// </summary>
-        private object ConnectDatabase(string mether, string query)
+        private object ConnectDatabase(string method, string query)
         {
             var db = new MySqlHelper();
-            switch (mether)
+            switch (method)
             {
-                case "新增": { var ret = db.InsertData(query); return ret; }
-                case "查詢": { var dt = db.ReadData(query); return dt; }
-                case "修改": { var ret = db.ReviseData(query); return ret; }
-                case "刪除": { var ret = db.RemoveData(query); return ret; }
+                case "新增": return db.InsertData(query);
+                case "查詢": return db.ReadData(query);
+                case "修改": return db.ReviseData(query);
+                case "刪除": return db.RemoveData(query);
                 default: return null;
             }
         }

@@ -195,17 +195,13 @@ namespace valnelin
             switch (method)
             {
                 case "新增":
-                    string insert_result = helper.InsertData(query);
-                    return insert_result;
+                    return helper.InsertData(query);
                 case "查詢":
-                    System.Data.DataTable read_result = helper.ReadData(query);
-                    return read_result;
+                    return helper.ReadData(query);
                 case "修改":
-                    string revise_result = helper.ReviseData(query);
-                    return revise_result;
+                    return helper.ReviseData(query);
                 case "刪除":
-                    string remove_result = helper.RemoveData(query);
-                    return remove_result;
+                    return helper.RemoveData(query);
                 default:
                     return null;
             }
