@@ -105,7 +105,7 @@ namespace valnelin
             cmbDriver.SelectedIndex = 0;
         }
 
-        private void LoadFromDatabase_ByYourHelper()
+        private void LoadFromDatabase()
         {
             string sql = BuildReceiptSqlLiteral();
             Console.WriteLine(sql);
@@ -135,7 +135,7 @@ namespace valnelin
             Cursor = Cursors.WaitCursor;
             try
             {
-                LoadFromDatabase_ByYourHelper();            // 重新抓資料到 _sourceDt，並複製到 _viewDt
+                LoadFromDatabase();            // 重新抓資料到 _sourceDt，並複製到 _viewDt
                 UpdateSummary();                 // 算統計
             }
             catch (Exception ex)
@@ -233,7 +233,6 @@ namespace valnelin
 
         private void UpdateSummary()
         {
-            var total = _viewDt?.Rows.Count ?? 0;
             decimal sumDriver = SumBy("司機收現金");
             decimal sumRemit = SumBy("匯款");
             decimal sumCheque = SumBy("支票");
@@ -766,7 +765,7 @@ namespace valnelin
       : $"WHERE FIND_IN_SET(t.pay_method, '{SqlEsc(methods)}') > 0";
 
 
-            string sql = $@"
+            return $@"
                     SELECT *
                     FROM (
                       SELECT
@@ -926,8 +925,6 @@ namespace valnelin
                     ) t
                     {wMethods}
                     ORDER BY t.order_day DESC, t.deposit_day DESC, t.order_id DESC;";
-
-			return sql;
         }
 
 
@@ -1015,7 +1012,7 @@ namespace valnelin
             var toStr = toExclusive.ToString("yyyy-MM-dd");
 
             // 與 BuildReceiptSqlLiteral 一致的入帳日優先序與旗標，不含任何「只看已收」與「排除代收」條件
-            string sql = $@"
+            return $@"
                     SELECT
                       DATE_FORMAT(t.deposit_day, '%Y-%m-%d') AS `入帳日`,
                       SUM(t.amount) AS `金額`
@@ -1133,7 +1130,6 @@ namespace valnelin
                       AND t.deposit_day <  '{toStr}'
                     GROUP BY t.deposit_day
                     ORDER BY t.deposit_day;";
-            return sql;
         }
 
     }
