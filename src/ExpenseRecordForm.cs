@@ -108,8 +108,8 @@ namespace valnelin
 
         private void InputLastExpenseDataToSingleTap()
         {
-            string expenseId = "SELECT * FROM expense_record ORDER BY expense_id DESC LIMIT 1";
-            object result = ConnectDatabase("查詢", expenseId);
+            string query = "SELECT * FROM expense_record ORDER BY expense_id DESC LIMIT 1";
+            object result = ConnectDatabase("查詢", query);
             
             if (result is DataTable dt && dt.Rows.Count > 0)
             {
@@ -392,8 +392,8 @@ namespace valnelin
             if (data_tabControl.SelectedTab == all_data_tabpage)
                 return;
             
-            string expenseId = "SELECT * FROM expense_record ORDER BY expense_id";
-            object result = ConnectDatabase("查詢", expenseId);
+            string query = "SELECT * FROM expense_record ORDER BY expense_id";
+            object result = ConnectDatabase("查詢", query);
             
             if (result is DataTable dt && dt.Rows.Count > 0)
             {
