@@ -43,10 +43,10 @@ namespace valnelin
         private DataGridView all_data_dataGridView;
         private DateTimePicker purchase_date_dateTimePicker;
         private Label label3;
-        private ComboBox supplier_name_textBox;
-        private Label lblCustomerMark;
+        private ComboBox supplier_name_comboBox;
+        private Label lblSupplierName;
         private TextBox remark_textBox;
-        private Label remarklebel;
+        private Label remark_label;
         private TextBox expense_amount_textBox;
         private Label label7;
         private TextBox purchase_amount_textBox;
@@ -115,7 +115,7 @@ namespace valnelin
             payment_method_comboBox.Items.AddRange(new object[] { "現金", "轉帳", "支票", "月結", "其他" });
             product_name_comboBox.DropDownStyle = ComboBoxStyle.DropDown;
             LoadProductNames();
-            supplier_name_textBox.DropDownStyle = ComboBoxStyle.DropDown;
+            supplier_name_comboBox.DropDownStyle = ComboBoxStyle.DropDown;
             LoadSupplierNames();
             purchase_date_dateTimePicker.Value = DateTime.Now;
             invoice_date_dateTimePicker.Value = DateTime.Now;
@@ -167,7 +167,7 @@ namespace valnelin
         /// </summary>
         private void LoadSupplierNames()
         {
-            supplier_name_textBox.Items.Clear();
+            supplier_name_comboBox.Items.Clear();
             
             string query = "SELECT DISTINCT supplier_name FROM purchase_record WHERE supplier_name IS NOT NULL AND supplier_name != '' ORDER BY supplier_name";
             DataTable table = ConnectDatabase("查詢", query) as DataTable;
@@ -177,9 +177,9 @@ namespace valnelin
                 {
                     string supplierName = row["supplier_name"].ToString();
                     if (!string.IsNullOrEmpty(supplierName) &&
-                        !supplier_name_textBox.Items.Contains(supplierName))
+                        !supplier_name_comboBox.Items.Contains(supplierName))
                     {
-                        supplier_name_textBox.Items.Add(supplierName);
+                        supplier_name_comboBox.Items.Add(supplierName);
                     }
                 }
             }
@@ -193,7 +193,7 @@ namespace valnelin
         {
             string id = currentPurchaseId;
             string purchaseDate = purchase_date_dateTimePicker.Value.ToString("yyyy-MM-dd");
-            string supplierName = supplier_name_textBox.Text;
+            string supplierName = supplier_name_comboBox.Text;
             string productName = product_name_comboBox.Text;
             string quantity = quantity_textBox.Text;
             string unitPrice = unit_price_textBox.Text;
@@ -416,11 +416,11 @@ namespace valnelin
             string supplierName = row["supplier_name"].ToString();
             if (!string.IsNullOrEmpty(supplierName))
             {
-                if (!supplier_name_textBox.Items.Contains(supplierName))
+                if (!supplier_name_comboBox.Items.Contains(supplierName))
                 {
-                    supplier_name_textBox.Items.Add(supplierName);
+                    supplier_name_comboBox.Items.Add(supplierName);
                 }
-                supplier_name_textBox.Text = supplierName;
+                supplier_name_comboBox.Text = supplierName;
             }
             string productName = row["product_name"].ToString();
             if (!string.IsNullOrEmpty(productName))
@@ -480,7 +480,7 @@ namespace valnelin
             currentPurchaseId = "";
             purchase_date_dateTimePicker.Value = DateTime.Now;
             company_comboBox.Text = "";
-            supplier_name_textBox.Text = "";
+            supplier_name_comboBox.Text = "";
             product_name_comboBox.Text = "";
             // Clearing quantity, price and tax each trigger a recompute. Total is blanked after
             // them, but unchecking tax_included below recomputes it to 0.00.
@@ -502,7 +502,7 @@ namespace valnelin
         {
             purchase_date_dateTimePicker.Enabled = enable;
             company_comboBox.Enabled = enable;
-            supplier_name_textBox.Enabled = enable;
+            supplier_name_comboBox.Enabled = enable;
             product_name_comboBox.Enabled = enable;
             quantity_textBox.Enabled = enable;
             unit_price_textBox.Enabled = enable;
@@ -715,9 +715,9 @@ namespace valnelin
                     product_name_comboBox.Items.Add(record.ProductName);
                 }
 
-                if (!string.IsNullOrEmpty(record.SupplierName) && !supplier_name_textBox.Items.Contains(record.SupplierName))
+                if (!string.IsNullOrEmpty(record.SupplierName) && !supplier_name_comboBox.Items.Contains(record.SupplierName))
                 {
-                    supplier_name_textBox.Items.Add(record.SupplierName);
+                    supplier_name_comboBox.Items.Add(record.SupplierName);
                 }
 
                 string apiBase = GetAppSetting("PurchaseAttachmentApiBaseUrl").Trim();
@@ -1176,7 +1176,7 @@ namespace valnelin
             this.invoice_date_dateTimePicker = new DateTimePicker();
             this.label9 = new Label();
             this.remark_textBox = new TextBox();
-            this.remarklebel = new Label();
+            this.remark_label = new Label();
             this.expense_amount_textBox = new TextBox();
             this.label7 = new Label();
             this.purchase_amount_textBox = new TextBox();
@@ -1189,8 +1189,8 @@ namespace valnelin
             this.label2 = new Label();
             this.quantity_textBox = new TextBox();
             this.label4 = new Label();
-            this.supplier_name_textBox = new ComboBox();
-            this.lblCustomerMark = new Label();
+            this.supplier_name_comboBox = new ComboBox();
+            this.lblSupplierName = new Label();
             this.purchase_date_dateTimePicker = new DateTimePicker();
             this.label3 = new Label();
             this.all_data_tabpage = new TabPage();
@@ -1239,7 +1239,7 @@ namespace valnelin
             this.single_data_tabpage.Controls.Add(this.invoice_date_dateTimePicker);
             this.single_data_tabpage.Controls.Add(this.label9);
             this.single_data_tabpage.Controls.Add(this.remark_textBox);
-            this.single_data_tabpage.Controls.Add(this.remarklebel);
+            this.single_data_tabpage.Controls.Add(this.remark_label);
             this.single_data_tabpage.Controls.Add(this.expense_amount_textBox);
             this.single_data_tabpage.Controls.Add(this.label7);
             this.single_data_tabpage.Controls.Add(this.purchase_amount_textBox);
@@ -1252,8 +1252,8 @@ namespace valnelin
             this.single_data_tabpage.Controls.Add(this.label2);
             this.single_data_tabpage.Controls.Add(this.quantity_textBox);
             this.single_data_tabpage.Controls.Add(this.label4);
-            this.single_data_tabpage.Controls.Add(this.supplier_name_textBox);
-            this.single_data_tabpage.Controls.Add(this.lblCustomerMark);
+            this.single_data_tabpage.Controls.Add(this.supplier_name_comboBox);
+            this.single_data_tabpage.Controls.Add(this.lblSupplierName);
             this.single_data_tabpage.Controls.Add(this.purchase_date_dateTimePicker);
             this.single_data_tabpage.Controls.Add(this.label3);
             this.single_data_tabpage.Location = new Point(4, 45);
@@ -1534,14 +1534,14 @@ namespace valnelin
             this.remark_textBox.Size = new Size(587, 45);
             this.remark_textBox.TabIndex = 117;
 
-            // remarklebel
-            this.remarklebel.AutoSize = true;
-            this.remarklebel.Font = boldFont14;
-            this.remarklebel.Location = new Point(944, 239);
-            this.remarklebel.Name = "remarklebel";
-            this.remarklebel.Size = new Size(71, 36);
-            this.remarklebel.TabIndex = 116;
-            this.remarklebel.Text = "備註";
+            // remark_label
+            this.remark_label.AutoSize = true;
+            this.remark_label.Font = boldFont14;
+            this.remark_label.Location = new Point(944, 239);
+            this.remark_label.Name = "remark_label";
+            this.remark_label.Size = new Size(71, 36);
+            this.remark_label.TabIndex = 116;
+            this.remark_label.Text = "備註";
 
             // expense_amount_textBox
             this.expense_amount_textBox.Font = boldFont1425;
@@ -1643,23 +1643,23 @@ namespace valnelin
             this.label4.TabIndex = 104;
             this.label4.Text = "數量";
 
-            // supplier_name_textBox
-            this.supplier_name_textBox.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
-            this.supplier_name_textBox.Font = boldFont14;
-            this.supplier_name_textBox.FormattingEnabled = true;
-            this.supplier_name_textBox.Location = new Point(480, 148);
-            this.supplier_name_textBox.Name = "supplier_name_textBox";
-            this.supplier_name_textBox.Size = new Size(257, 44);
-            this.supplier_name_textBox.TabIndex = 101;
+            // supplier_name_comboBox
+            this.supplier_name_comboBox.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+            this.supplier_name_comboBox.Font = boldFont14;
+            this.supplier_name_comboBox.FormattingEnabled = true;
+            this.supplier_name_comboBox.Location = new Point(480, 148);
+            this.supplier_name_comboBox.Name = "supplier_name_comboBox";
+            this.supplier_name_comboBox.Size = new Size(257, 44);
+            this.supplier_name_comboBox.TabIndex = 101;
 
-            // lblCustomerMark
-            this.lblCustomerMark.AutoSize = true;
-            this.lblCustomerMark.Font = boldFont14;
-            this.lblCustomerMark.Location = new Point(334, 152);
-            this.lblCustomerMark.Name = "lblCustomerMark";
-            this.lblCustomerMark.Size = new Size(127, 36);
-            this.lblCustomerMark.TabIndex = 100;
-            this.lblCustomerMark.Text = "廠商名稱";
+            // lblSupplierName
+            this.lblSupplierName.AutoSize = true;
+            this.lblSupplierName.Font = boldFont14;
+            this.lblSupplierName.Location = new Point(334, 152);
+            this.lblSupplierName.Name = "lblSupplierName";
+            this.lblSupplierName.Size = new Size(127, 36);
+            this.lblSupplierName.TabIndex = 100;
+            this.lblSupplierName.Text = "廠商名稱";
 
             // purchase_date_dateTimePicker
             this.purchase_date_dateTimePicker.Font = new Font("微軟正黑體", 14F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
