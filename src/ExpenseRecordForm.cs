@@ -29,7 +29,7 @@ namespace valnelin
             save_btn.Enabled = false;
             cancel_btn.Enabled = false;
             
-            InputLastExpenseDataToSingleTap();
+            InputLastExpenseDataToSingleTab();
         }
 
         private void CalculateAmount()
@@ -106,7 +106,7 @@ namespace valnelin
             }
         }
 
-        private void InputLastExpenseDataToSingleTap()
+        private void InputLastExpenseDataToSingleTab()
         {
             string query = "SELECT * FROM expense_record ORDER BY expense_id DESC LIMIT 1";
             object result = ConnectDatabase("查詢", query);
@@ -231,7 +231,7 @@ namespace valnelin
                 {
                     MessageBox.Show("支出記錄刪除成功");
                     AllTextClear();
-                    InputLastExpenseDataToSingleTap();
+                    InputLastExpenseDataToSingleTab();
                     RefreshAllDataGridView();
                 }
                 else
@@ -310,7 +310,7 @@ namespace valnelin
                 {
                     MessageBox.Show("支出記錄新增成功");
                     AllTextClear();
-                    InputLastExpenseDataToSingleTap();
+                    InputLastExpenseDataToSingleTab();
                     RefreshAllDataGridView();
                 }
                 else if (query_result == "-1")
@@ -347,7 +347,7 @@ namespace valnelin
                 if (query_result == "1")
                 {
                     MessageBox.Show("支出記錄修改成功");
-                    InputLastExpenseDataToSingleTap();
+                    InputLastExpenseDataToSingleTab();
                     RefreshAllDataGridView();
                 }
                 else
@@ -382,7 +382,7 @@ namespace valnelin
             down_data_btn.Enabled = true;
             last_data_btn.Enabled = true;
             
-            InputLastExpenseDataToSingleTap();
+            InputLastExpenseDataToSingleTab();
         }
 
         private void ChangeData(object sender)
@@ -488,7 +488,7 @@ namespace valnelin
                 }
                 else
                 {
-                    InputLastExpenseDataToSingleTap();
+                    InputLastExpenseDataToSingleTab();
                 }
             }
         }

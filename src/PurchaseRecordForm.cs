@@ -122,7 +122,7 @@ namespace valnelin
             IsAllTextEnable(false);
             save_btn.Enabled = false;
             cancel_btn.Enabled = false;
-            InputLastPurchaseDataToSingleTap();
+            InputLastPurchaseDataToSingleTab();
         }
 
         /// <summary>
@@ -396,7 +396,7 @@ namespace valnelin
         /// <summary>
         /// Loads the record with the highest id. With an empty table the form stays as it is.
         /// </summary>
-        private void InputLastPurchaseDataToSingleTap()
+        private void InputLastPurchaseDataToSingleTab()
         {
             string query = "SELECT * FROM purchase_record ORDER BY purchase_id DESC LIMIT 1";
             DataTable table = ConnectDatabase("查詢", query) as DataTable;
@@ -651,7 +651,7 @@ namespace valnelin
 
                         MessageBox.Show("進貨記錄刪除成功");
                         AllTextClear();
-                        InputLastPurchaseDataToSingleTap();
+                        InputLastPurchaseDataToSingleTab();
                         RefreshAllDataGridView();
                         LoadProductNames();
                         LoadSupplierNames();
@@ -764,7 +764,7 @@ namespace valnelin
                         decimal quantity = Convert.ToDecimal(record.Quantity);
                         UpdateInventory(record.ProductName, quantity, true);
                         AllTextClear();
-                        InputLastPurchaseDataToSingleTap();
+                        InputLastPurchaseDataToSingleTab();
                         RefreshAllDataGridView();
                         LoadProductNames();
                         LoadSupplierNames();
@@ -845,7 +845,7 @@ namespace valnelin
 
                         // After an edit the form shows the newest record, not necessarily the one
                         // just edited.
-                        InputLastPurchaseDataToSingleTap();
+                        InputLastPurchaseDataToSingleTab();
                         RefreshAllDataGridView();
                         LoadProductNames();
                         LoadSupplierNames();
@@ -896,7 +896,7 @@ namespace valnelin
             up_data_btn.Enabled = true;
             down_data_btn.Enabled = true;
             last_data_btn.Enabled = true;
-            InputLastPurchaseDataToSingleTap();
+            InputLastPurchaseDataToSingleTab();
         }
 
         /// <summary>
@@ -1007,7 +1007,7 @@ namespace valnelin
                 }
                 else
                 {
-                    InputLastPurchaseDataToSingleTap();
+                    InputLastPurchaseDataToSingleTab();
                 }
             }
         }

@@ -48,7 +48,7 @@ namespace valnelin
             cancel_btn.Enabled = false;
 
             // 載入最後一筆資料
-            InputLastShipmentDataToSingleTap();
+            InputLastShipmentDataToSingleTab();
         }
 
         // 載入品名資料（從shipment_record表載入所有出現過的品名）
@@ -208,7 +208,7 @@ namespace valnelin
         }
 
         // 單筆資料 輸入最後一筆資料到單筆資料頁面
-        private void InputLastShipmentDataToSingleTap()
+        private void InputLastShipmentDataToSingleTab()
         {
             // The highest shipment_id is treated as the latest record.
             string query_str = "SELECT * FROM shipment_record ORDER BY shipment_id DESC LIMIT 1";
@@ -399,7 +399,7 @@ namespace valnelin
 
                         MessageBox.Show("出貨記錄刪除成功");
                         AllTextClear();
-                        InputLastShipmentDataToSingleTap();
+                        InputLastShipmentDataToSingleTab();
                         RefreshAllDataGridView();
                         LoadProductNames(); // 刷新品名列表
                     }
@@ -482,7 +482,7 @@ namespace valnelin
                     UpdateInventory(shipment.ProductName, quantity, false);
 
                     AllTextClear();
-                    InputLastShipmentDataToSingleTap();
+                    InputLastShipmentDataToSingleTab();
                     RefreshAllDataGridView();
                     LoadProductNames(); // 刷新品名列表
                 }
@@ -533,7 +533,7 @@ namespace valnelin
                     UpdateInventory(shipment.ProductName, newQuantity, false);
 
                     // After an edit the form shows the latest record, not the edited one.
-                    InputLastShipmentDataToSingleTap();
+                    InputLastShipmentDataToSingleTab();
                     RefreshAllDataGridView();
                     LoadProductNames(); // 刷新品名列表
                 }
@@ -574,7 +574,7 @@ namespace valnelin
             last_data_btn.Enabled = true;
 
             // Cancel reloads the latest record, whichever record was being edited.
-            InputLastShipmentDataToSingleTap();
+            InputLastShipmentDataToSingleTab();
         }
 
         // 導航按鈕
@@ -588,7 +588,7 @@ namespace valnelin
             else
             {
                 // Rows are in ascending id order, so index + 1 is the next higher id and the final
-                // row is the record that InputLastShipmentDataToSingleTap loads.
+                // row is the record that InputLastShipmentDataToSingleTab loads.
                 string query_str = "SELECT * FROM shipment_record ORDER BY shipment_id";
                 DataTable dt = ConnectDatabase("查詢", query_str) as DataTable;
 
@@ -684,7 +684,7 @@ namespace valnelin
                 }
                 else
                 {
-                    InputLastShipmentDataToSingleTap();
+                    InputLastShipmentDataToSingleTab();
                 }
             }
         }
